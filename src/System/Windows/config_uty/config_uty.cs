@@ -111,6 +111,12 @@ public unsafe KBF_OYA_REG(KBD_ENUM_INFO info)
 	AltParams0=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
 	AltParams1=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
 }
+public void read()
+{
+}
+public void write()
+{
+}
 private void DisposeManaged()
 {
 	ReleaseUnmanaged();
