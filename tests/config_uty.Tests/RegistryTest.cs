@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,6 +14,22 @@ public abstract class RegistryTest
 	static RegistryTest()
 	{
 		Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryPath);
+	}
+
+	protected const string ClassKey = @"SYSTEM\CurrentControlSet\Control\Class\{4D36E96B-E325-11CE-BFC1-08002BE10318}";
+
+	/* Registers the keyboards 0000, 0001, … under the class key anew, beside a non-numeric subkey, as Windows' device setup does. */
+	protected static void RegisterKeyboards(params string[] descs)
+	{
+		Registry.LocalMachine.DeleteSubKeyTree(ClassKey, false);
+		using (RegistryKey cls = Registry.LocalMachine.CreateSubKey(ClassKey))
+		{
+			cls.CreateSubKey("Properties").SetValue("DriverDesc", "not a keyboard");
+			for (int i = 0; i < descs.Length; i++)
+			{
+				cls.CreateSubKey(i.ToString("D4")).SetValue("DriverDesc", descs[i]);
+			}
+		}
 	}
 
 	protected static DataGridView Grid(Form form, string name)

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Globalization;
+using System.Text;
 using System.Runtime.InteropServices;
 using System.Security.AccessControl;
 using Microsoft.Win32.SafeHandles;
@@ -34,6 +36,10 @@ public unsafe NativeInterop.NativeString *name;
 /* KbdLayoutNameメンバ */
 public unsafe HKEY__ *reg_root;
 /* キーを開いたルート */
+~KBD_ENUM_INFO()
+{
+	Dispose(false);
+}
 private void DisposeManaged()
 {
 	ReleaseUnmanaged();
@@ -72,6 +78,41 @@ public void Dispose()
 public class KBD_ENUM : IDisposable
 {
 	public List<KBD_ENUM_INFO> Layouts;
+	/* ｷｰﾎﾞｰﾄﾞのｸﾗｽのｷｰ */
+	private const string class_guid="{4D36E96B-E325-11CE-BFC1-08002BE10318}";
+public unsafe KBD_ENUM()
+{
+	Layouts=new List<KBD_ENUM_INFO>();
+	RegistryKey class_key=Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Class\\"+class_guid);
+	if(class_key==null)
+	{
+		return;
+	}
+	foreach(string sub in class_key.GetSubKeyNames())
+	{
+		uint num;
+		if(!uint.TryParse(sub, NumberStyles.None, CultureInfo.InvariantCulture, out num))
+		{
+			continue;
+		}
+		KBD_ENUM_INFO info=new KBD_ENUM_INFO();
+		RegistryKey key=class_key.OpenSubKey(sub, true);
+		byte[] text=Encoding.Default.GetBytes(key.GetValue("DriverDesc", "")+" "+class_guid+"\\"+sub);
+		NativeInterop.NativeString view=new NativeInterop.NativeString();
+		/* textを指すstd::stringとして、nameにｺﾋﾟｰする */
+		fixed(byte* p=text)
+		{
+			*(byte**)&view=p;
+			*(uint*)((byte*)&view+16)=(uint)text.Length;
+			*(uint*)((byte*)&view+20)=(uint)Math.Max(16, text.Length);
+			info.name=(NativeInterop.NativeString*) Module1.@new(24u);
+			NativeInterop.NativeString.Assign(info.name, &view);
+		}
+		info.reg_root=(HKEY__*)(void*) GCHandle.ToIntPtr(GCHandle.Alloc(key));
+		Layouts.Add(info);
+	}
+	class_key.Close();
+}
 private void DisposeManaged()
 {
 }
@@ -111,11 +152,43 @@ public unsafe KBF_OYA_REG(KBD_ENUM_INFO info)
 	AltParams0=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
 	AltParams1=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
 }
-public void read()
+public unsafe void read()
 {
+	byte* p=(byte*)DefaultParams;
+	for(int i=0;i < 3152;i++)
+	{
+		p[i]=0;
+	}
+	for(int i=0;i < 256;i++)
+	{
+		*(int*)(p+8+i*4)=i;
+	}
+	RegistryKey key=(RegistryKey)GCHandle.FromIntPtr((IntPtr)info.reg_root).Target;
+	read_param(key, "AltParams0", AltParams0);
+	read_param(key, "AltParams1", AltParams1);
 }
-public void write()
+private unsafe void read_param(RegistryKey key, string name, KBF_OYA_REG_PARAM *dst)
 {
+	byte[] value=key.GetValue(name) as byte[];
+	if(value==null)
+	{
+		Buffer.MemoryCopy(DefaultParams, dst, 3152, 3152);
+	}
+	else
+	{
+		Marshal.Copy(value, 0, (IntPtr)dst, 3152);
+	}
+}
+public unsafe void write()
+{
+	RegistryKey key=(RegistryKey)GCHandle.FromIntPtr((IntPtr)info.reg_root).Target;
+	byte[] value=new byte[3152];
+	Marshal.Copy((IntPtr)AltParams0, value, 0, 3152);
+	key.SetValue("AltParams0", value, RegistryValueKind.Binary);
+	value=new byte[3152];
+	Marshal.Copy((IntPtr)AltParams1, value, 0, 3152);
+	key.SetValue("AltParams1", value, RegistryValueKind.Binary);
+	key.Flush();
 }
 private void DisposeManaged()
 {
