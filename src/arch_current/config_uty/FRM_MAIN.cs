@@ -1,6 +1,8 @@
 namespace config_uty
 {
 	using System;
+	using System.ComponentModel;
+	using System.Drawing;
 	using System.Windows.Forms;
 
 	public partial class dlg_main : Form
@@ -30,8 +32,64 @@ namespace config_uty
 			cb.DataSource = list;
 		}
 
+		/* 値(Index)と表示(name)とを列のDS_KEY_NAME[]で変換するｾﾙ(Monoの DataGridViewComboBoxCell は DisplayMember/ValueMember で変換しない為) */
+		private class key_name_cell : DataGridViewComboBoxCell
+		{
+			private DS_KEY_NAME[] list
+			{
+				get
+				{
+					return (DS_KEY_NAME[])((DataGridViewComboBoxColumn)this.OwningColumn).DataSource;
+				}
+			}
+
+			protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+			{
+				if (value is int && (int)value < this.list.Length)
+				{
+					return this.list[(int)value].name;
+				}
+				return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+			}
+
+			/* 編集中のｺﾝﾎﾞﾎﾞｯｸｽにｾﾙの値を選ばせる(Monoは行の追加時、値を入れる前に編集を始める為) */
+			private void show_value(int rowIndex, object value)
+			{
+				if (value != null && this.DataGridView != null && this.DataGridView.EditingControl is ComboBox && this.DataGridView.CurrentCellAddress == new Point(this.ColumnIndex, rowIndex))
+				{
+					((ComboBox)this.DataGridView.EditingControl).SelectedValue = value;
+				}
+			}
+
+			public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+			{
+				base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+				this.show_value(rowIndex, this.GetValue(rowIndex));
+			}
+
+			protected override bool SetValue(int rowIndex, object value)
+			{
+				bool set = base.SetValue(rowIndex, value);
+				this.show_value(rowIndex, value);
+				return set;
+			}
+
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				foreach (DS_KEY_NAME key in this.list)
+				{
+					if (key.name.Equals(formattedValue))
+					{
+						return key.Index;
+					}
+				}
+				return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+			}
+		}
+
 		private static void bind(DataGridViewComboBoxColumn cl, object list)
 		{
+			cl.CellTemplate = new key_name_cell();
 			cl.DisplayMember = "name";
 			cl.ValueMember = "Index";
 			cl.DataSource = list;
@@ -86,16 +144,78 @@ namespace config_uty
 			}
 		}
 
+		private static int bit(bool on, int shift)
+		{
+			return on ? 1 << shift : 0;
+		}
+
 		private unsafe void set_cfg_diag_to_reg(KBF_OYA_REG_PARAM* dst)
 		{
+			byte* reg = (byte*)dst;
+			*(int*)(reg + 1584) = (*(int*)(reg + 1584) & ~31) | bit(this.chk_enable.Checked, 0) | bit(this.chk_単独打鍵.Checked, 1)
+				| bit(this.chk_単独打鍵_ﾌﾞﾚｲｸ時のみ.Checked, 2) | bit(this.chk_零遅延.Checked, 3) | bit(this.chk_零遅延半角.Checked, 4);
+			*(int*)(reg + 1612) = (int)this.cb_消去.SelectedValue;
+			*(int*)(reg + 1556) = (int)this.num_oya_tout.Value;
+			*(int*)(reg + 1568) = (int)this.cb_同時打鍵_ｽﾄﾚｰﾄ.SelectedValue;
+			*(int*)(reg + 1572) = (int)this.cb_同時打鍵_ｸﾛｽ.SelectedValue;
+			*(int*)(reg + 1560) = (int)this.cb_親指左.SelectedValue;
+			*(int*)(reg + 1564) = (int)this.cb_親指右.SelectedValue;
+			*(int*)(reg + 1576) = (int)this.cb_親指左_単独.SelectedValue;
+			*(int*)(reg + 1580) = (int)this.cb_親指右_単独.SelectedValue;
+			for (int rowIndex = 0; rowIndex < 3; rowIndex++)
+			{
+				*(int*)(reg + 1588 + rowIndex * 4) = (int)this.dgv_pre.Rows[rowIndex].Cells[1].Value;
+				*(int*)(reg + 1600 + rowIndex * 4) = (int)this.dgv_post.Rows[rowIndex].Cells[1].Value;
+			}
+			for (int keyIndex = 0; keyIndex < 256; keyIndex++)
+			{
+				DataGridViewCellCollection cells = this.dgv_param.Rows[keyIndex].Cells;
+				int* param = (int*)(reg + 1616) + keyIndex;
+				*param = (*param & 16) | (int)cells[1].Value | (int)cells[2].Value << 8 | bit((bool)cells[3].Value, 5) | (int)cells[4].Value << 12
+					| (int)cells[5].Value << 16 | bit((bool)cells[6].Value, 6) | (int)cells[7].Value << 20
+					| (int)cells[8].Value << 24 | bit((bool)cells[9].Value, 7) | (int)cells[10].Value << 28;
+			}
+			if (!this.chk_en_repeat.Checked)
+			{
+				*(int*)(reg + 1544) = 0;
+			}
+			else if (*(int*)(reg + 1544) == 0)
+			{
+				*(int*)(reg + 1544) = 1;
+			}
+			*(int*)(reg + 1548) = (int)this.num_rep_delay.Value;
+			*(int*)(reg + 1552) = (int)this.num_rep_interval.Value;
+			int* swap = (int*)(reg + 8);
+			for (int keyIndex = 0; keyIndex < 256; keyIndex++)
+			{
+				swap[keyIndex] = keyIndex;
+			}
+			foreach (DataGridViewRow row in this.dgv_swap.Rows)
+			{
+				swap[(int)row.Cells[0].Value] = (int)row.Cells[1].Value;
+			}
+			*(int*)reg = (*(int*)reg & ~15) | bit(this.chk_led_scroll.Checked, 0) | bit(this.chk_led_num.Checked, 1)
+				| bit(this.chk_led_caps.Checked, 2) | bit(this.chk_led_kana.Checked, 3);
+		}
+
+		/* 行の出力ｷｰが変わったら、ｷｰ別の表のﾌﾟﾘ/ﾎﾟｽﾄ出力ｷｰの選択肢の名前を変える */
+		private void rename_key(DataGridView dgv, DS_KEY_NAME[] names, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && e.ColumnIndex == 1)
+			{
+				names[e.RowIndex + 1].name = (e.RowIndex + 1) + ": " + this.key_name[(int)dgv.Rows[e.RowIndex].Cells[1].Value].name;
+				this.dgv_param.Invalidate();
+			}
 		}
 
 		private void dgv_pre_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
+			rename_key(this.dgv_pre, this.pre_key_name, e);
 		}
 
 		private void dgv_post_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
+			rename_key(this.dgv_post, this.post_key_name, e);
 		}
 	}
 }

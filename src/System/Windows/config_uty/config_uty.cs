@@ -36,10 +36,6 @@ public unsafe NativeInterop.NativeString *name;
 /* KbdLayoutNameメンバ */
 public unsafe HKEY__ *reg_root;
 /* キーを開いたルート */
-~KBD_ENUM_INFO()
-{
-	Dispose(false);
-}
 private void DisposeManaged()
 {
 	ReleaseUnmanaged();
