@@ -41,13 +41,6 @@ public unsafe class EditingTests : RegistryTest, IDisposable
 		return *(int*)((byte*)p + offset);
 	}
 
-	static byte[] Bytes(KBF_OYA_REG_PARAM* p)
-	{
-		byte[] bytes = new byte[3152];
-		Marshal.Copy((IntPtr)p, bytes, 0, 3152);
-		return bytes;
-	}
-
 	/* Random bytes everywhere, with the values the form shows kept in their ranges. */
 	static void Fill(KBF_OYA_REG_PARAM* p, int seed)
 	{

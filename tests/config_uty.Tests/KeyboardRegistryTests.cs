@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using Xunit;
 
 public unsafe class KeyboardRegistryTests : RegistryTest
@@ -8,13 +7,6 @@ public unsafe class KeyboardRegistryTests : RegistryTest
 	static string Text(NativeInterop.NativeString* s)
 	{
 		return new string(*(uint*)((byte*)s + 20) >= 16 ? *(sbyte**)s : (sbyte*)s);
-	}
-
-	static byte[] Bytes(KBF_OYA_REG_PARAM* p)
-	{
-		byte[] bytes = new byte[3152];
-		Marshal.Copy((System.IntPtr)p, bytes, 0, 3152);
-		return bytes;
 	}
 
 	[Fact]

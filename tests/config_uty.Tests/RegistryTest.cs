@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -7,7 +8,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /* Points Mono's registry at a folder of the test run's own before any test touches it. */
-public abstract class RegistryTest
+public abstract unsafe class RegistryTest
 {
 	protected static readonly string RegistryPath = Path.Combine(Path.GetTempPath(), "config_uty_tests_" + Guid.NewGuid().ToString("N"));
 
@@ -30,6 +31,13 @@ public abstract class RegistryTest
 				cls.CreateSubKey(i.ToString("D4")).SetValue("DriverDesc", descs[i]);
 			}
 		}
+	}
+
+	protected static byte[] Bytes(KBF_OYA_REG_PARAM* p)
+	{
+		byte[] bytes = new byte[3152];
+		Marshal.Copy((IntPtr)p, bytes, 0, 3152);
+		return bytes;
 	}
 
 	protected static DataGridView Grid(Form form, string name)

@@ -178,13 +178,15 @@ private unsafe void read_param(RegistryKey key, string name, KBF_OYA_REG_PARAM *
 public unsafe void write()
 {
 	RegistryKey key=(RegistryKey)GCHandle.FromIntPtr((IntPtr)info.reg_root).Target;
-	byte[] value=new byte[3152];
-	Marshal.Copy((IntPtr)AltParams0, value, 0, 3152);
-	key.SetValue("AltParams0", value, RegistryValueKind.Binary);
-	value=new byte[3152];
-	Marshal.Copy((IntPtr)AltParams1, value, 0, 3152);
-	key.SetValue("AltParams1", value, RegistryValueKind.Binary);
+	write_param(key, "AltParams0", AltParams0);
+	write_param(key, "AltParams1", AltParams1);
 	key.Flush();
+}
+private unsafe void write_param(RegistryKey key, string name, KBF_OYA_REG_PARAM *src)
+{
+	byte[] value=new byte[3152];
+	Marshal.Copy((IntPtr)src, value, 0, 3152);
+	key.SetValue(name, value, RegistryValueKind.Binary);
 }
 private void DisposeManaged()
 {
