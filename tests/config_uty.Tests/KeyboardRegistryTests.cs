@@ -65,4 +65,17 @@ public unsafe class KeyboardRegistryTests : RegistryTest
 		other.read();
 		Assert.Equal(Bytes(other.DefaultParams), Bytes(other.AltParams0));
 	}
+
+	[Fact]
+	public void DisposingTwiceReleasesOnce()
+	{
+		RegisterKeyboards("HID");
+		KBD_ENUM_INFO info = new KBD_ENUM().Layouts[0];
+		KBF_OYA_REG reg = new KBF_OYA_REG(info);
+		info.Dispose();
+		reg.Dispose();
+		Assert.True(info.name == null && info.reg_root == null && reg.DefaultParams == null && reg.AltParams0 == null && reg.AltParams1 == null);
+		info.Dispose();
+		reg.Dispose();
+	}
 }

@@ -44,11 +44,13 @@ private unsafe void ReleaseUnmanaged()
 {
 	Debug.WriteLine("棄"); // DEBUG
 	Module1.RegCloseKey(reg_root);
+	reg_root=null;
 	NativeInterop.NativeString *p=this.name;
 	if(p!=null)
 	{
 		Module1.qd(p, true, 0u);
 		Module1.delete((void*) p);
+		this.name=null;
 	}
 }
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -197,6 +199,7 @@ private unsafe void ReleaseUnmanaged()
 	Module1.delete((void*)DefaultParams);
 	Module1.delete((void*)AltParams0);
 	Module1.delete((void*)AltParams1);
+	DefaultParams=AltParams0=AltParams1=null;
 }
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
