@@ -47,7 +47,7 @@ public static class Module1
 	}
 
 	/* std::string::_Tidy */
-	public static unsafe void qd(NativeInterop.NativeString* s, bool built, uint newsize)
+	public static unsafe void NativeStringTidy(NativeInterop.NativeString* s, bool built, uint newsize)
 	{
 		byte* p=(byte*)s;
 		if(built && *(uint*)(p+20)>=16)
@@ -60,7 +60,7 @@ public static class Module1
 	}
 
 	/* std::string::assign(const std::string&, pos, count) */
-	public static unsafe void qb(NativeInterop.NativeString* dst, NativeInterop.NativeString* src, uint pos, uint count)
+	public static unsafe void NativeStringAssign(NativeInterop.NativeString* dst, NativeInterop.NativeString* src, uint pos, uint count)
 	{
 		uint len=*(uint*)((byte*)src+16);
 		if(pos>len)
@@ -73,7 +73,7 @@ public static class Module1
 		}
 		byte[] text=new byte[count];
 		Marshal.Copy((IntPtr)(chars(src)+pos), text, 0, (int)count);
-		qd(dst, true, 0u);
+		NativeStringTidy(dst, true, 0u);
 		byte* buf=(byte*)dst;
 		if(count>=16)
 		{

@@ -20,12 +20,12 @@ public struct NativeString
 	{
 		*(int*)((byte*)target + 16) = 0;
 		*(int*)((byte*)target + 20) = 0;
-		Module1.qd(target, false, 0u);
-		Module1.qb(target, source, 0u, uint.MaxValue);
+		Module1.NativeStringTidy(target, false, 0u);
+		Module1.NativeStringAssign(target, source, 0u, uint.MaxValue);
 	}
 	public static unsafe void Release(NativeString* target)
 	{
-		Module1.qd(target, true, 0u);
+		Module1.NativeStringTidy(target, true, 0u);
 	}
 }
 } // namespace NativeInterop
@@ -48,7 +48,7 @@ private unsafe void ReleaseUnmanaged()
 	NativeInterop.NativeString *p=this.name;
 	if(p!=null)
 	{
-		Module1.qd(p, true, 0u);
+		Module1.NativeStringTidy(p, true, 0u);
 		Module1.delete((void*) p);
 		this.name=null;
 	}
