@@ -1257,7 +1257,7 @@ namespace config_uty
 					bool apply = true;
 					if (this.kbd_reg.info != null)
 					{
-						if (Module1.NativeStringEquals(this.kbd_reg.info.name, selected.name)
+						if (Program.NativeStringEquals(this.kbd_reg.info.name, selected.name)
 							|| MessageBox.Show("編集中の内容は破棄されます。宜しいですか?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 						{
 							apply = false;

@@ -20,12 +20,12 @@ public struct NativeString
 	{
 		*(int*)((byte*)target + 16) = 0;
 		*(int*)((byte*)target + 20) = 0;
-		Module1.NativeStringTidy(target, false, 0u);
-		Module1.NativeStringAssign(target, source, 0u, uint.MaxValue);
+		Program.NativeStringTidy(target, false, 0u);
+		Program.NativeStringAssign(target, source, 0u, uint.MaxValue);
 	}
 	public static unsafe void Release(NativeString* target)
 	{
-		Module1.NativeStringTidy(target, true, 0u);
+		Program.NativeStringTidy(target, true, 0u);
 	}
 }
 } // namespace NativeInterop
@@ -43,13 +43,13 @@ private void DisposeManaged()
 private unsafe void ReleaseUnmanaged()
 {
 	Debug.WriteLine("棄"); // DEBUG
-	Module1.RegCloseKey(reg_root);
+	Program.RegCloseKey(reg_root);
 	reg_root=null;
 	NativeInterop.NativeString *p=this.name;
 	if(p!=null)
 	{
-		Module1.NativeStringTidy(p, true, 0u);
-		Module1.delete((void*) p);
+		Program.NativeStringTidy(p, true, 0u);
+		Program.delete((void*) p);
 		this.name=null;
 	}
 }
@@ -103,7 +103,7 @@ public unsafe KBD_ENUM()
 			*(byte**)&view=p;
 			*(uint*)((byte*)&view+16)=(uint)text.Length;
 			*(uint*)((byte*)&view+20)=(uint)Math.Max(16, text.Length);
-			info.name=(NativeInterop.NativeString*) Module1.@new(24u);
+			info.name=(NativeInterop.NativeString*) Program.@new(24u);
 			NativeInterop.NativeString.Assign(info.name, &view);
 		}
 		info.reg_root=(HKEY__*)(void*) GCHandle.ToIntPtr(GCHandle.Alloc(key));
@@ -146,9 +146,9 @@ public unsafe KBF_OYA_REG_PARAM *AltParams1;
 public unsafe KBF_OYA_REG(KBD_ENUM_INFO info)
 {
 	this.info=info;
-	DefaultParams=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
-	AltParams0=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
-	AltParams1=(KBF_OYA_REG_PARAM*) Module1.@new(3152u);
+	DefaultParams=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
+	AltParams0=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
+	AltParams1=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
 }
 public unsafe void read()
 {
@@ -196,9 +196,9 @@ private void DisposeManaged()
 }
 private unsafe void ReleaseUnmanaged()
 {
-	Module1.delete((void*)DefaultParams);
-	Module1.delete((void*)AltParams0);
-	Module1.delete((void*)AltParams1);
+	Program.delete((void*)DefaultParams);
+	Program.delete((void*)AltParams0);
+	Program.delete((void*)AltParams1);
 	DefaultParams=AltParams0=AltParams1=null;
 }
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

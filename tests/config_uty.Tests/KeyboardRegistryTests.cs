@@ -16,8 +16,8 @@ public unsafe class KeyboardRegistryTests : RegistryTest
 		KBD_ENUM kbd = new KBD_ENUM();
 		Assert.Equal(new[] { "日本語 PS/2 キーボード (106/109 キー) {4D36E96B-E325-11CE-BFC1-08002BE10318}\\0000", "HID {4D36E96B-E325-11CE-BFC1-08002BE10318}\\0001" },
 			kbd.Layouts.Select(l => Text(l.name)));
-		Assert.True(Module1.NativeStringEquals(kbd.Layouts[1].name, new KBD_ENUM().Layouts[1].name));
-		Assert.False(Module1.NativeStringEquals(kbd.Layouts[0].name, kbd.Layouts[1].name));
+		Assert.True(Program.NativeStringEquals(kbd.Layouts[1].name, new KBD_ENUM().Layouts[1].name));
+		Assert.False(Program.NativeStringEquals(kbd.Layouts[0].name, kbd.Layouts[1].name));
 	}
 
 	[Fact]

@@ -14,7 +14,7 @@ public struct KBF_OYA_REG_PARAM
 {
 }
 
-public static class Module1
+public static class Program
 {
 	[STAThread]
 	public static void Main()
