@@ -406,9 +406,7 @@ namespace config_uty
 			this.label7.TextAlign = ContentAlignment.MiddleLeft;
 			this.num_oya_tout.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
 			this.num_oya_tout.Location = new Point(16, 24);
-			int[] array = new int[4];
-			array[0] = 2147483647;
-			this.num_oya_tout.Maximum = new decimal(array);
+			this.num_oya_tout.Maximum = int.MaxValue;
 			this.num_oya_tout.Name = "num_oya_tout";
 			this.num_oya_tout.Size = new Size(176, 19);
 			this.num_oya_tout.TabIndex = 0;
@@ -844,9 +842,7 @@ namespace config_uty
 			this.label14.TextAlign = ContentAlignment.MiddleLeft;
 			this.num_rep_interval.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
 			this.num_rep_interval.Location = new Point(296, 104);
-			int[] array2 = new int[4];
-			array2[0] = 2147483647;
-			this.num_rep_interval.Maximum = new decimal(array2);
+			this.num_rep_interval.Maximum = int.MaxValue;
 			this.num_rep_interval.Name = "num_rep_interval";
 			this.num_rep_interval.Size = new Size(168, 19);
 			this.num_rep_interval.TabIndex = 4;
@@ -859,9 +855,7 @@ namespace config_uty
 			this.label13.TextAlign = ContentAlignment.MiddleLeft;
 			this.num_rep_delay.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
 			this.num_rep_delay.Location = new Point(40, 104);
-			int[] array3 = new int[4];
-			array3[0] = 2147483647;
-			this.num_rep_delay.Maximum = new decimal(array3);
+			this.num_rep_delay.Maximum = int.MaxValue;
 			this.num_rep_delay.Name = "num_rep_delay";
 			this.num_rep_delay.Size = new Size(168, 19);
 			this.num_rep_delay.TabIndex = 2;
@@ -1104,8 +1098,7 @@ namespace config_uty
 				this.chk_零遅延半角.Checked = false;
 			}
 			this.cb_消去.SelectedValue = *(int*)(reg + 1612);
-			decimal value = (decimal)(*(int*)(reg + 1556));
-			this.num_oya_tout.Value = value;
+			this.num_oya_tout.Value = *(int*)(reg + 1556);
 			this.cb_同時打鍵_ｽﾄﾚｰﾄ.SelectedValue = *(int*)(reg + 1568);
 			this.cb_同時打鍵_ｸﾛｽ.SelectedValue = *(int*)(reg + 1572);
 			this.cb_親指左.SelectedValue = *(int*)(reg + 1560);
@@ -1113,22 +1106,22 @@ namespace config_uty
 			this.cb_親指左_単独.SelectedValue = *(int*)(reg + 1576);
 			this.cb_親指右_単独.SelectedValue = *(int*)(reg + 1580);
 			rowIndex = 0;
-			int* ptr2 = (int*)(reg + 1600);
+			int* post = (int*)(reg + 1600);
 			do
 			{
-				this.dgv_pre.Rows[rowIndex].Cells[1].Value = *(ptr2 - 3);
-				this.dgv_post.Rows[rowIndex].Cells[1].Value = *ptr2;
+				this.dgv_pre.Rows[rowIndex].Cells[1].Value = *(post - 3);
+				this.dgv_post.Rows[rowIndex].Cells[1].Value = *post;
 				rowIndex++;
-				ptr2++;
+				post++;
 			}
 			while (rowIndex < 3);
 			keyIndex = 0;
-			int* ptr3 = (int*)(reg + 1616);
+			int* param = (int*)(reg + 1616);
 			do
 			{
-				this.dgv_param.Rows[keyIndex].Cells[1].Value = *ptr3 & 15;
-				this.dgv_param.Rows[keyIndex].Cells[2].Value = *ptr3 >> 8 & 15;
-				if ((*ptr3 >> 5 & 1) != 0)
+				this.dgv_param.Rows[keyIndex].Cells[1].Value = *param & 15;
+				this.dgv_param.Rows[keyIndex].Cells[2].Value = *param >> 8 & 15;
+				if ((*param >> 5 & 1) != 0)
 				{
 					this.dgv_param.Rows[keyIndex].Cells[3].Value = true;
 				}
@@ -1136,9 +1129,9 @@ namespace config_uty
 				{
 					this.dgv_param.Rows[keyIndex].Cells[3].Value = false;
 				}
-				this.dgv_param.Rows[keyIndex].Cells[4].Value = *ptr3 >> 12 & 15;
-				this.dgv_param.Rows[keyIndex].Cells[5].Value = *(short*)((byte*)ptr3 + 2) & 15;
-				if ((*ptr3 >> 6 & 1) != 0)
+				this.dgv_param.Rows[keyIndex].Cells[4].Value = *param >> 12 & 15;
+				this.dgv_param.Rows[keyIndex].Cells[5].Value = *param >> 16 & 15;
+				if ((*param >> 6 & 1) != 0)
 				{
 					this.dgv_param.Rows[keyIndex].Cells[6].Value = true;
 				}
@@ -1146,9 +1139,9 @@ namespace config_uty
 				{
 					this.dgv_param.Rows[keyIndex].Cells[6].Value = false;
 				}
-				this.dgv_param.Rows[keyIndex].Cells[7].Value = *ptr3 >> 20 & 15;
-				this.dgv_param.Rows[keyIndex].Cells[8].Value = *(sbyte*)((byte*)ptr3 + 3) & 15;
-				if ((*ptr3 >> 7 & 1) != 0)
+				this.dgv_param.Rows[keyIndex].Cells[7].Value = *param >> 20 & 15;
+				this.dgv_param.Rows[keyIndex].Cells[8].Value = *param >> 24 & 15;
+				if ((*param >> 7 & 1) != 0)
 				{
 					this.dgv_param.Rows[keyIndex].Cells[9].Value = true;
 				}
@@ -1156,9 +1149,9 @@ namespace config_uty
 				{
 					this.dgv_param.Rows[keyIndex].Cells[9].Value = false;
 				}
-				this.dgv_param.Rows[keyIndex].Cells[10].Value = *ptr3 >> 28 & 15;
+				this.dgv_param.Rows[keyIndex].Cells[10].Value = *param >> 28 & 15;
 				keyIndex++;
-				ptr3++;
+				param++;
 			}
 			while (keyIndex < 256);
 			if (*(int*)(reg + 1544) != 0)
@@ -1169,24 +1162,19 @@ namespace config_uty
 			{
 				this.chk_en_repeat.Checked = false;
 			}
-			decimal value2 = (decimal)(*(int*)(reg + 1548));
-			this.num_rep_delay.Value = value2;
-			decimal value3 = (decimal)(*(int*)(reg + 1552));
-			this.num_rep_interval.Value = value3;
+			this.num_rep_delay.Value = *(int*)(reg + 1548);
+			this.num_rep_interval.Value = *(int*)(reg + 1552);
 			this.dgv_swap.Rows.Clear();
 			keyIndex = 0;
-			int* ptr4 = (int*)(reg + 8);
+			int* swap = (int*)(reg + 8);
 			do
 			{
-				if (*ptr4 != keyIndex)
+				if (*swap != keyIndex)
 				{
-					object[] values = new object[2];
-					values[0] = keyIndex;
-					values[1] = *ptr4;
-					this.dgv_swap.Rows.Add(values);
+					this.dgv_swap.Rows.Add(keyIndex, *swap);
 				}
 				keyIndex++;
-				ptr4++;
+				swap++;
 			}
 			while (keyIndex < 256);
 			if ((*(int*)reg & 1) != 0)
@@ -1304,10 +1292,7 @@ namespace config_uty
 
 		private void cmd_add_swap_Click(object sender, EventArgs e)
 		{
-			object[] values = new object[2];
-			values[0] = 0;
-			values[1] = 0;
-			this.dgv_swap.Rows.Add(values);
+			this.dgv_swap.Rows.Add(0, 0);
 		}
 
 		private void cmd_del_swap_Click(object sender, EventArgs e)
