@@ -49,7 +49,7 @@ private unsafe void ReleaseUnmanaged()
 	if(p!=null)
 	{
 		Program.NativeStringTidy(p, true, 0u);
-		Program.delete((void*) p);
+		Program.delete(p);
 		this.name=null;
 	}
 }
@@ -103,10 +103,10 @@ public unsafe KBD_ENUM()
 			*(byte**)&view=p;
 			*(uint*)((byte*)&view+16)=(uint)text.Length;
 			*(uint*)((byte*)&view+20)=(uint)Math.Max(16, text.Length);
-			info.name=(NativeInterop.NativeString*) Program.@new(24u);
+			info.name=(NativeInterop.NativeString*) Program.@new((uint)sizeof(NativeInterop.NativeString));
 			NativeInterop.NativeString.Assign(info.name, &view);
 		}
-		info.reg_root=(HKEY__*)(void*) GCHandle.ToIntPtr(GCHandle.Alloc(key));
+		info.reg_root=(HKEY__*)GCHandle.ToIntPtr(GCHandle.Alloc(key));
 		Layouts.Add(info);
 	}
 	class_key.Close();
@@ -146,14 +146,14 @@ public unsafe KBF_OYA_REG_PARAM *AltParams1;
 public unsafe KBF_OYA_REG(KBD_ENUM_INFO info)
 {
 	this.info=info;
-	DefaultParams=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
-	AltParams0=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
-	AltParams1=(KBF_OYA_REG_PARAM*) Program.@new(3152u);
+	DefaultParams=(KBF_OYA_REG_PARAM*) Program.@new((uint)sizeof(KBF_OYA_REG_PARAM));
+	AltParams0=(KBF_OYA_REG_PARAM*) Program.@new((uint)sizeof(KBF_OYA_REG_PARAM));
+	AltParams1=(KBF_OYA_REG_PARAM*) Program.@new((uint)sizeof(KBF_OYA_REG_PARAM));
 }
 public unsafe void read()
 {
 	byte* p=(byte*)DefaultParams;
-	for(int i=0;i < 3152;i++)
+	for(int i=0;i < sizeof(KBF_OYA_REG_PARAM);i++)
 	{
 		p[i]=0;
 	}
@@ -170,11 +170,11 @@ private unsafe void read_param(RegistryKey key, string name, KBF_OYA_REG_PARAM *
 	byte[] value=key.GetValue(name) as byte[];
 	if(value==null)
 	{
-		Buffer.MemoryCopy(DefaultParams, dst, 3152, 3152);
+		Buffer.MemoryCopy(DefaultParams, dst, sizeof(KBF_OYA_REG_PARAM), sizeof(KBF_OYA_REG_PARAM));
 	}
 	else
 	{
-		Marshal.Copy(value, 0, (IntPtr)dst, 3152);
+		Marshal.Copy(value, 0, (IntPtr)dst, sizeof(KBF_OYA_REG_PARAM));
 	}
 }
 public unsafe void write()
@@ -186,8 +186,8 @@ public unsafe void write()
 }
 private unsafe void write_param(RegistryKey key, string name, KBF_OYA_REG_PARAM *src)
 {
-	byte[] value=new byte[3152];
-	Marshal.Copy((IntPtr)src, value, 0, 3152);
+	byte[] value=new byte[sizeof(KBF_OYA_REG_PARAM)];
+	Marshal.Copy((IntPtr)src, value, 0, sizeof(KBF_OYA_REG_PARAM));
 	key.SetValue(name, value, RegistryValueKind.Binary);
 }
 private void DisposeManaged()
@@ -196,9 +196,9 @@ private void DisposeManaged()
 }
 private unsafe void ReleaseUnmanaged()
 {
-	Program.delete((void*)DefaultParams);
-	Program.delete((void*)AltParams0);
-	Program.delete((void*)AltParams1);
+	Program.delete(DefaultParams);
+	Program.delete(AltParams0);
+	Program.delete(AltParams1);
 	DefaultParams=AltParams0=AltParams1=null;
 }
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
