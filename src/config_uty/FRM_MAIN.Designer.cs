@@ -3,11 +3,6 @@ namespace config_uty
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
-	using System.Runtime;
-	using System.Runtime.InteropServices;
-	using System.Runtime.CompilerServices;
-	using System.Runtime.ExceptionServices;
-	using System.Text;
 	using System.Windows.Forms;
 
 	public partial class dlg_main : Form
@@ -192,8 +187,7 @@ namespace config_uty
 			}
 		}
 
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (!disposing)
 			{

@@ -1,16 +1,12 @@
 #define DEBUG
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Globalization;
 using System.Text;
 using System.Runtime.InteropServices;
-using System.Security.AccessControl;
-using Microsoft.Win32.SafeHandles;
 using Microsoft.Win32;
-using config_uty;
 namespace NativeInterop
 {
 [StructLayout(LayoutKind.Sequential, Size = 24)]
@@ -53,8 +49,7 @@ private unsafe void ReleaseUnmanaged()
 		this.name=null;
 	}
 }
-[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+protected virtual void Dispose(bool disposing)
 { 
 	if(disposing==true)
 	{
@@ -117,8 +112,7 @@ private void DisposeManaged()
 private void ReleaseUnmanaged()
 {
 }
-[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+protected virtual void Dispose(bool disposing)
 { 
 	if(disposing==true)
 	{
@@ -201,8 +195,7 @@ private unsafe void ReleaseUnmanaged()
 	Program.delete(AltParams1);
 	DefaultParams=AltParams0=AltParams1=null;
 }
-[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+protected virtual void Dispose(bool disposing)
 { 
 	if(disposing==true)
 	{
@@ -421,8 +414,7 @@ private void ReleaseUnmanaged()
 		}
 	}
 	
-	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	protected override void Dispose(bool disposing)
 	{
 		if (disposing==true)
 		{
