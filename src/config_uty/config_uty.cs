@@ -358,6 +358,7 @@ private void ReleaseUnmanaged()
 
 	private unsafe void cb_ｷｰﾎﾞｰﾄﾞ選択_DropDown(object sender, EventArgs e)
 	{
+		string w_str=this.cb_ｷｰﾎﾞｰﾄﾞ選択.Text;
 		cb_ｷｰﾎﾞｰﾄﾞ選択.Items.Clear();
 
 		this.kbd_info=null;
@@ -382,6 +383,10 @@ private void ReleaseUnmanaged()
 
 
 				this.cb_ｷｰﾎﾞｰﾄﾞ選択.Items.Add(new string(ws));
+				if(this.cb_ｷｰﾎﾞｰﾄﾞ選択.Items[w_cnt].ToString() == w_str)
+				{
+					this.cb_ｷｰﾎﾞｰﾄﾞ選択.SelectedIndex=w_cnt;
+				}
 			}
 		}
 	}

@@ -4,11 +4,6 @@ using Xunit;
 
 public unsafe class KeyboardRegistryTests : RegistryTest
 {
-	static string Text(NativeInterop.NativeString* s)
-	{
-		return new string(*(uint*)((byte*)s + 20) >= 16 ? *(sbyte**)s : (sbyte*)s);
-	}
-
 	[Fact]
 	public void ListsNumericSubkeysWithTheirNames()
 	{

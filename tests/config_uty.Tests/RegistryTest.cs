@@ -33,6 +33,11 @@ public abstract unsafe class RegistryTest
 		}
 	}
 
+	protected static string Text(NativeInterop.NativeString* s)
+	{
+		return new string(*(uint*)((byte*)s + 20) >= 16 ? *(sbyte**)s : (sbyte*)s);
+	}
+
 	protected static byte[] Bytes(KBF_OYA_REG_PARAM* p)
 	{
 		byte[] bytes = new byte[3152];
